@@ -5,11 +5,11 @@ public class Localization : MonoBehaviour {
 
     public static Localization Instance;
     public int id=0;
-    Text txt_laguage;
+    Text txt_language;
     private void Awake()
     {
         Instance = this;
-        txt_laguage = GetComponent<Text>();
+        txt_language = GetComponent<Text>();
         Get_text();
     }
 
@@ -23,14 +23,14 @@ public class Localization : MonoBehaviour {
         // through to Japanese.
         if (PlayerPrefs.GetString("language") == "english")
         {
-            txt_laguage.text = UI_Language .Instance.english[id];
+            txt_language.text = UI_Language .Instance.english[id];
         }
         else if (PlayerPrefs.GetString("language") == "vietnam")
         {
-            txt_laguage.text = UI_Language.Instance.vietnam[id];
+            txt_language.text = UI_Language.Instance.vietnam[id];
         } else
         {
-            txt_laguage.text = UI_Language.Instance.japan[id];
+            txt_language.text = UI_Language.Instance.japan[id];
         }
 
     }
